@@ -6,6 +6,7 @@ using Secourisme.Resources.Languages;
 using Secourisme.Components.Composants.Enums;
 using Microsoft.AspNetCore.Components.Rendering;
 using LocalizationResourceManager.Maui;
+using LocalizedString = LocalizationResourceManager.Maui.LocalizedString;
 
 namespace Secourisme.Components.Composants
 {

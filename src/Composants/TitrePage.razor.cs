@@ -5,10 +5,11 @@ using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.Extensions.Localization;
 using Microsoft.JSInterop;
 using Microsoft.Maui.Storage;
+using Secourisme.Components.Composants;
 using Secourisme.Data;
 using Secourisme.Resources.Languages;
 
-namespace Secourisme.Components.Composants;
+namespace Secourisme.Components.Layout;
 
 /// <summary>
 /// Page title block with the short language switch. The h1 shows ChildContent. nomPage is written

@@ -7,7 +7,7 @@ using Microsoft.Maui.Storage;
 using Secourisme.Data;
 using Secourisme.Resources.Languages;
 
-namespace Secourisme.Components.Composants;
+namespace Secourisme.Components.Layout;
 
 /// <summary>
 /// Main content wrapper. The extra bottom padding keeps the last content clear of the fixed bottom

@@ -8,7 +8,7 @@ using Secourisme.Data;
 using Secourisme.Resources.Languages;
 
 
-namespace Secourisme.Components.Composants;
+namespace Secourisme.Components.Layout;
 
 /// <summary>
 /// Card wrapper that puts child content on the app-card style with a bottom margin, so stacked

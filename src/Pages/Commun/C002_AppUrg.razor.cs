@@ -5,6 +5,7 @@ using Secourisme.Resources.Languages;
 using Secourisme.Components.Layout;
 using Secourisme.Components.Composants;
 using LocalizationResourceManager.Maui;
+using LocalizedString = LocalizationResourceManager.Maui.LocalizedString;
 
 namespace Secourisme.Components.Pages.Commun
 {

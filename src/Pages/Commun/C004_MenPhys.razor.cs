@@ -5,6 +5,7 @@ using System.Linq.Expressions;
 using Secourisme.Components.Layout;
 using Secourisme.Components.Composants;
 using LocalizationResourceManager.Maui;
+using LocalizedString = LocalizationResourceManager.Maui.LocalizedString;
 
 namespace Secourisme.Components.Pages.Commun
 {

@@ -7,9 +7,7 @@ using SQLite;
 using Secourisme.Components.Composants;
 using Secourisme.Components.Layout;
 using Secourisme.Data;
-using Secourisme.Donnee;
 using Secourisme.Resources.Languages;
-using Secourisme.Services;
 using LocalizedString = LocalizationResourceManager.Maui.LocalizedString;
 namespace Secourisme.Components.Pages.Hamburger;
 

@@ -7,6 +7,7 @@ using Secourisme.Components.Layout;
 using Secourisme.Data;
 using Secourisme.Resources.Languages;
 using LocalizationResourceManager.Maui;
+using LocalizedString = LocalizationResourceManager.Maui.LocalizedString;
 
 namespace Secourisme.Components.Pages.Hamburger;
 

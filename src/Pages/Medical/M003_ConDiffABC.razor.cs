@@ -1,17 +1,12 @@
 using LocalizationResourceManager.Maui;
 using Microsoft.AspNetCore.Components;
-using static Secourisme.Components.Composants.BoiteGrise;
 using static Secourisme.Components.Composants.BoiteJaune;
-using static Secourisme.Components.Composants.ImageObjet;
 using static Secourisme.Components.Composants.Modale;
-using static Secourisme.Components.Composants.NavAction;
-using static Secourisme.Components.Composants.NavActionBloc;
 using static Secourisme.Components.Composants.NavBouton;
 using static Secourisme.Components.Composants.NavBoutonBloc;
 using static Secourisme.Components.Composants.NavReponse;
 using static Secourisme.Components.Composants.NavReponseBloc;
 using static Secourisme.Components.Composants.Precision;
-using static Secourisme.Components.Composants.Tutto;
 
 namespace Secourisme.Components.Pages.Medical;
 

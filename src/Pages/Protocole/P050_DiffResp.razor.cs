@@ -2,7 +2,6 @@ using LocalizationResourceManager.Maui;
 using Secourisme.Components.Composants;
 using Secourisme.Components.Layout;
 using Secourisme.Data;
-using Secourisme.Modeles;
 using Secourisme.Resources.Languages;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
@@ -11,7 +10,6 @@ using Microsoft.JSInterop;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Net.Http;
-using static Microsoft.Maui.ApplicationModel.Permissions;
 using LocalizedString = LocalizationResourceManager.Maui.LocalizedString;
 
 namespace Secourisme.Components.Pages.Protocole;

@@ -8,7 +8,6 @@ using Secourisme.Components.Layout;
 using Secourisme.Data;
 using Secourisme.Resources.Languages;
 using static Secourisme.Components.Composants.NavBouton;
-using static Secourisme.Components.Composants.NavOrdonnee;
 using static Secourisme.Components.Composants.NavReponse;
 using static Secourisme.Components.Composants.NavReponseBloc;
 using static Secourisme.Components.Composants.Precision;

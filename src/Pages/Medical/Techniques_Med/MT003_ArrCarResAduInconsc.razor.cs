@@ -6,7 +6,6 @@ using Secourisme.Components.Composants;
 using Secourisme.Components.Layout;
 using Secourisme.Data;
 using Secourisme.Resources.Languages;
-using Secourisme.Services;
 using LocalizationResourceManager.Maui;
 using LocalizedString = LocalizationResourceManager.Maui.LocalizedString;
 

@@ -1,13 +1,11 @@
 using LocalizationResourceManager.Maui;
+using LocalizedString = LocalizationResourceManager.Maui.LocalizedString;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
 using Microsoft.Extensions.Localization;
-using Secourisme.Services;
 using Secourisme.Resources.Languages;
 using Secourisme.Components.Composants;
 using Secourisme.Data;
-using Secourisme.Components.Pages.Accueil;
-using Secourisme.Components.Pages.Victime.Textes_conds;
 
 namespace Secourisme.Components.Pages.Traumatique.Techniques_Trauma;
 

@@ -8,8 +8,8 @@ using Secourisme.Components.Composants;
 using Secourisme.Components.Layout;
 using Secourisme.Data;
 using Secourisme.Resources.Languages;
-using Secourisme.Utils;
 using LocalizationResourceManager.Maui;
+using LocalizedString = LocalizationResourceManager.Maui.LocalizedString;
 
 [Route("/M039_ConASProbCompFin")]
 public class M039_ConASProbCompFin : ComponentBase

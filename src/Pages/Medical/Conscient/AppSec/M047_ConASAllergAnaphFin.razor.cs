@@ -11,7 +11,6 @@ using Secourisme.Resources.Languages;
 using Secourisme.Data;
 using Secourisme.Components.Composants;
 using Secourisme.Components.Layout;
-using Secourisme.Tools.Localisation;
 using LocalizedString = LocalizationResourceManager.Maui.LocalizedString;
 
 namespace Secourisme.Components.Pages.Medical.Conscient.AppSec {

@@ -1,4 +1,5 @@
 using LocalizationResourceManager.Maui;
+using LocalizedString = LocalizationResourceManager.Maui.LocalizedString;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.JSInterop;
@@ -8,7 +9,6 @@ using Secourisme.Components.Composants;
 using Microsoft.Maui.Storage;
 using Secourisme.Components.Layout;
 using Secourisme.Data;
-using static Microsoft.Maui.ApplicationModel.Permissions;
 using static System.Net.Mime.MediaTypeNames;
 
 namespace Secourisme.Components.Pages.Medical.Conscient.AppSec

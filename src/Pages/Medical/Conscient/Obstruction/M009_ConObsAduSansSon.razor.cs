@@ -6,6 +6,7 @@ using Microsoft.JSInterop;
 using Secourisme.Resources.Languages;
 using Secourisme.Data;
 using LocalizationResourceManager.Maui;
+using LocalizedString = LocalizationResourceManager.Maui.LocalizedString;
 
 namespace Secourisme.Components.Pages.Medical.Conscient.Obstruction;
 

@@ -19,27 +19,8 @@ namespace Secourisme.Components.Pages.Medical.Conscient.Obstruction
     using Secourisme.Data;
     using Secourisme.Resources.Languages;
     using Secourisme.Components.Composants;
-    using Secourisme.Components.Composants.Boutons;
     using Secourisme.Components.Layout;
-    using Secourisme.Components.Layout.RadioInput;
-    using Secourisme.Components.Pages.Chrono;
-    using Secourisme.Components.Pages.ExempleCode;
-    using Secourisme.Components.Pages.Fondamentaux;
-    using Secourisme.Components.Pages.JeuxDeMemoire;
-    using Secourisme.Components.Pages.JeuxQuizDefilants;
-    using Secourisme.Components.Pages.JeuxScenariosPratiques;
-    using Secourisme.Components.Pages.Medical.ArretCardiaque;
-    using Secourisme.Components.Pages.Medical.Conscient.Bebe;
-    using Secourisme.Components.Pages.Medical.Conscient.A_Autre_Protection;
-    using Secourisme.Components.Pages.Medical.Conscient.Hemorragie;
-    using Secourisme.Components.Pages.Medical.Conscient.Malaise;
     using Secourisme.Components.Pages.Medical.Conscient.Obstruction;
-    using Secourisme.Components.Pages.Medical.Conscient.PlaieBrulure;
-    using Secourisme.Components.Pages.Medical.EtatDUrgence.HemorragieExterne;
-    using Secourisme.Components.Pages.Medical.EtatDUrgence.ProtectionSaignement;
-    using Secourisme.Components.Pages.Medical.EtatDUrgence.SaignementNominatif;
-    using Secourisme.Components.Pages.Medical.Inconscient.Respiration;
-    using Secourisme.Components.Pages.Rechercher.Search;
 
     [global::Microsoft.AspNetCore.Components.RouteAttribute("/M011_ConObsAduInconscientFin")]
     [global::Microsoft.AspNetCore.Components.RouteAttribute("/M011_ConObsAduInconscientFin/{num:int}")]

@@ -6,10 +6,6 @@ using Microsoft.JSInterop;
 using Secourisme.Components.Composants;
 using Secourisme.Components.Layout;
 using Secourisme.Data;
-using Secourisme.Entites.Navigation;
-using Secourisme.Entites.Navigation.Medic.Common;
-using Secourisme.Entites.Navigation.Medic.InconsciPasAppSec;
-using Secourisme.Model.Navigation;
 using Secourisme.Resources.Languages;
 using LocalizedString = LocalizationResourceManager.Maui.LocalizedString;
 

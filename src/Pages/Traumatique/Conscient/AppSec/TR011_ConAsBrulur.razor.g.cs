@@ -18,15 +18,12 @@ namespace Secourisme.Components.Pages.Traumatique.Conscient.AppSec
     #line default
     using Secourisme;
     #line default
-    using Secourisme.Composants;
     #line default
     using Secourisme.Components;
     #line default
     using Secourisme.Data;
     #line default
-    using Secourisme.Models.Data;
     #line default
-    using Secourisme.Models.Data.Recherche;
     #line default
     using Secourisme.Resources.Languages;
     #line default

@@ -8,7 +8,6 @@ namespace Secourisme.Components.Pages.Traumatique.Conscient.AppSec
     using Secourisme.Components.Layout;
     using Secourisme.Data;
     using Secourisme.Resources.Languages;
-    using static Secourisme.Functions.Function;
     using LocalizationResourceManager.Maui;
     using LocalizedString = LocalizationResourceManager.Maui.LocalizedString;
 

@@ -2,10 +2,10 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Secourisme.Data;
 using LocalizationResourceManager.Maui;
+using LocalizedString = LocalizationResourceManager.Maui.LocalizedString;
 
 using Microsoft.Extensions.Localization;
 using Secourisme.Resources.Languages;
-using Microsoft.Maui.Controls;
 using Secourisme.Components.Layout;
 using Secourisme.Components.Composants;
 

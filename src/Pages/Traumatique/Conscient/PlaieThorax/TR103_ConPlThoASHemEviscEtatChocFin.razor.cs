@@ -1,7 +1,6 @@
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
 using Secourisme.Resources.Languages;
-using Secourisme.Types;
 using LocalizationResourceManager.Maui;
 using Secourisme.Data;
 

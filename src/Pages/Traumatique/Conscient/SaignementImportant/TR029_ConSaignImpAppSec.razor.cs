@@ -1,4 +1,5 @@
 using LocalizationResourceManager.Maui;
+using LocalizedString = LocalizationResourceManager.Maui.LocalizedString;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.Extensions.Localization;
@@ -154,7 +155,7 @@ namespace Secourisme.Components.Pages.Traumatique.Conscient.SaignementImportant
                     // matches entries by position.
                     foreach (AppSecItem item in AppSecItems)
                     {
-                        reponses.OpenComponent<AppSec>(27);
+                        reponses.OpenComponent<Composants.AppSec>(27);
                         reponses.AddComponentParameter(28, "Type", item.Type);
                         reponses.AddComponentParameter(29, "Href", item.Href);
                         reponses.CloseComponent();

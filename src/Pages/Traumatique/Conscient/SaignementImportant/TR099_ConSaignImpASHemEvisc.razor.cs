@@ -3,6 +3,7 @@ using Microsoft.Extensions.Localization;
 using Secourisme.Data;
 using Secourisme.Resources.Languages;
 using LocalizationResourceManager.Maui;
+using LocalizedString = LocalizationResourceManager.Maui.LocalizedString;
 
 namespace Secourisme.Components.Pages.Traumatique.Conscient.SaignementImportant;
 

@@ -3,14 +3,11 @@ using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.JSInterop;
 using Microsoft.Extensions.Localization;
 using Secourisme.Data;
-using Secourisme.Data.Tables;
 using Secourisme.Resources.Languages;
-using Secourisme.Model;
-using Secourisme.Interfaces;
-using Secourisme.Utils;
 using Secourisme.Components.Layout;
 using Secourisme.Components.Composants;
 using LocalizationResourceManager.Maui;
+using LocalizedString = LocalizationResourceManager.Maui.LocalizedString;
 
 namespace Secourisme.Components.Pages.Traumatique.Conscient.SaignementImportant;
 

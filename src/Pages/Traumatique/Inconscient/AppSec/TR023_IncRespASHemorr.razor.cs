@@ -6,8 +6,6 @@ using Microsoft.JSInterop;
 using Secourisme.Components.Composants;
 using Secourisme.Components.Layout;
 using Secourisme.Data;
-using Secourisme.Helpers;
-using Secourisme.Models;
 using static Secourisme.Components.Composants.BoiteJaune;
 using static Secourisme.Components.Composants.Precision;
 using LocalizedString = LocalizationResourceManager.Maui.LocalizedString;

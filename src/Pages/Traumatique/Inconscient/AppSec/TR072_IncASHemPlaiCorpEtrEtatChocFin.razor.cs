@@ -6,7 +6,6 @@ using Microsoft.Extensions.Localization;
 using Microsoft.JSInterop;
 using Secourisme.Components.Composants;
 using Secourisme.Components.Layout;
-using Secourisme.Components.Pages.Recherche;
 using Secourisme.Components.Pages.Traumatique.Inconscient.AppSec;
 using Secourisme.Data;
 using Secourisme.Resources.Languages;

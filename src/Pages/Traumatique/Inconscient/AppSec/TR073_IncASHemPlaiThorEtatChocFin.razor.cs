@@ -1,4 +1,5 @@
 using LocalizationResourceManager.Maui;
+using LocalizedString = LocalizationResourceManager.Maui.LocalizedString;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.Extensions.Localization;
@@ -7,7 +8,6 @@ using Microsoft.JSInterop;
 using Secourisme.Components.Composants;
 using Secourisme.Components.Layout;
 using Secourisme.Data;
-using Secourisme.Resources.Localization;
 using Secourisme.Resources.Languages;
 
 namespace Secourisme.Components.Pages.Traumatique.Inconscient.AppSec
