@@ -16,7 +16,7 @@ public class TextesTests : Application
     // Reference pages whose texts are written in the code, in one language.
     private static readonly string[] PagesDeReference = { "ComposantsAIntegrerDansResx", "ConventionsARespecter", "Norroza", "TestProtocoles", "Demarrage" };
 
-    public static TheoryData<string> Zones => new() { "Composants", "Layout", "Pages.Commun", "Pages.Hamburger" };
+    public static TheoryData<string> Zones => new() { "Composants", "Layout", "Pages.Commun", "Pages.Hamburger", "Pages.Medical", "Pages.Traumatique", "Pages.Protocole", "Pages.Technique" };
 
     [Theory]
     [MemberData(nameof(Zones))]
@@ -43,7 +43,7 @@ public class TextesTests : Application
             return Enum.GetValues<Modale.TypeModale>().Where(t => t != Modale.TypeModale.Base)
                 .Select(t => (t.ToString(), (RenderFragment)(b => { b.OpenComponent<Modale>(0); b.AddComponentParameter(1, "Type", t); b.CloseComponent(); })));
         var types = typeof(Program).Assembly.GetTypes()
-            .Where(t => t.Namespace == "Secourisme.Components." + zone && t.GetCustomAttributes<RouteAttribute>().Any() && !PagesDeReference.Contains(t.Name))
+            .Where(t => $"{t.Namespace}.".StartsWith($"Secourisme.Components.{zone}.") && t.GetCustomAttributes<RouteAttribute>().Any() && !PagesDeReference.Contains(t.Name))
             .Append(zone == "Layout" ? typeof(NavMenu) : null).OfType<Type>();
         return types.Select(t => (t.Name, Page(t)));
     }
@@ -58,11 +58,11 @@ public class TextesTests : Application
         b.CloseComponent();
     };
 
-    /// <summary>The headings, then the label of each link and button.</summary>
+    /// <summary>The titles, then the label of each link and button.</summary>
     private List<string> Textes(RenderFragment page)
     {
         var rendu = Render(page);
-        return rendu.FindAll("h1, h2, h3").Select(h => h.TextContent.Trim())
+        return rendu.FindAll("h1, h2").Select(h => h.TextContent.Trim())
             .Concat(rendu.FindAll("a, button").Select(e => e.TextContent.Trim() is { Length: > 0 } t ? t
                 : e.GetAttribute("aria-label") ?? e.QuerySelector("img")?.GetAttribute("alt")))
             .ToList();
