@@ -1,10 +1,16 @@
+using System.Reflection;
 using Bunit;
+using Microsoft.AspNetCore.Components;
 using Secourisme.Components.Pages.Commun;
 
 namespace Secourisme.Tests;
 
 public class ArbreDecisionTests : Application
 {
+    private static readonly (Type Page, string[] Segments)[] Routes = typeof(Program).Assembly.GetTypes()
+        .SelectMany(t => t.GetCustomAttributes<RouteAttribute>().Select(r => (t, r.Template.Trim('/').Split('/'))))
+        .ToArray();
+
     [Fact]
     public void C001_Index_offre_ses_deux_reponses()
     {
@@ -12,5 +18,64 @@ public class ArbreDecisionTests : Application
 
         var liens = page.FindAll(".nav-item a").Select(a => a.GetAttribute("href"));
         Assert.Equal(new[] { "C002_AppUrg", "C006_MedTrau" }, liens);
+    }
+
+    [Fact]
+    public void Chaque_lien_depuis_l_index_mene_a_une_page_qui_s_affiche()
+    {
+        var vus = new HashSet<string>();
+        var aVoir = new Queue<(string Lien, string De)>([("C001_Index", "")]);
+        var erreurs = new List<string>();
+        while (aVoir.TryDequeue(out var suivant))
+        {
+            if (!vus.Add(suivant.Lien)) continue;
+            try
+            {
+                foreach (var lien in Ouvrir(suivant.Lien).FindAll("a[href]").Select(a => a.GetAttribute("href")!))
+                    if (!lien.StartsWith('#') && !lien.Contains(':')) aVoir.Enqueue((lien, suivant.Lien));
+            }
+            catch (Exception e)
+            {
+                erreurs.Add($"{suivant.De} -> {suivant.Lien}: {e.Message}");
+            }
+        }
+        Assert.Empty(erreurs);
+        // Every page of the tree is reached: medical, trauma, their techniques and the common pages.
+        var arbre = Routes.Select(r => r.Page.Name).Where(n => System.Text.RegularExpressions.Regex.IsMatch(n, "^(M|TR|TRC|MT|TRT)[0-9]|^C00[1-6]"));
+        Assert.Empty(arbre.Where(n => !vus.Any(v => v.StartsWith(n.Split('_')[0].Replace("TRC", "TR") + "_"))));
+    }
+
+    [Theory]
+    [InlineData("M007_ConObstAduExpulseFin/7", "ol[start='7']")]
+    [InlineData("M011_ConObsAduInconscientFin/9", "ol[start='9']")]
+    [InlineData("M014_ConObstEnfExpulseFin/8", "ol[start='8']")]
+    [InlineData("M018_ConObsEnfInconscientFin/9", "ol[start='9']")]
+    [InlineData("M024_ConObsBbInconscientFin/12", "ol[start='12']")]
+    [InlineData("M047_ConASAllergAnaphFin/6", "ol[start='6']")]
+    [InlineData("MT002_ReanCardioResp/11", "a[href='MT005_ArrCarResBbInconsc/11']")]
+    [InlineData("MT003_ArrCarResAduInconsc/11", "ol[start='11']")]
+    [InlineData("MT004_ArrCarResEnfInconsc/12", "ol[start='12']")]
+    [InlineData("MT005_ArrCarResBbInconsc/5", "ol[start='5']")]
+    [InlineData("MT001_AdmNaloxone/M029_IncASIntoxOpioid", "a[href='M029_IncASIntoxOpioid']")]
+    [InlineData("MT001_AdmNaloxone/M051_ConASIntoxOpioid", "a[href='M051_ConASIntoxOpioid']")]
+    public void La_valeur_de_la_route_atteint_la_page(string lien, string attendu)
+    {
+        Assert.Single(Ouvrir(lien).FindAll(attendu));
+    }
+
+    /// <summary>Renders the page that the router would give for a link, with its route values.</summary>
+    protected IRenderedComponent<IComponent> Ouvrir(string lien)
+    {
+        var segments = lien.Trim('/').Split('/');
+        var (page, gabarit) = Routes.FirstOrDefault(r => r.Segments.Length == segments.Length
+            && r.Segments.Zip(segments).All(s => s.First.StartsWith('{') ? !s.First.EndsWith(":int}") || int.TryParse(s.Second, out _) : s.First == s.Second));
+        if (page is null) throw new InvalidOperationException("aucune page à cette adresse");
+        return Render<IComponent>(b =>
+        {
+            b.OpenComponent(0, page);
+            foreach (var (modele, valeur) in gabarit.Zip(segments).Where(s => s.First.StartsWith('{')))
+                b.AddComponentParameter(1, modele.Trim('{', '}').Split(':')[0], modele.EndsWith(":int}") ? int.Parse(valeur) : Uri.UnescapeDataString(valeur));
+            b.CloseComponent();
+        });
     }
 }
