@@ -465,6 +465,8 @@ namespace Secourisme.Components.Pages.Commun
 
             //? Fait en sorte que le focus retourne l'ouverture de la modale.
             await JSRuntime.InvokeVoidAsync("GestionFocusModalContact");
+            //? Force le re-render pour vider le formulaire.
+            StateHasChanged();
         }
 
         /// <summary>
