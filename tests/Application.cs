@@ -1,4 +1,6 @@
 using System.Globalization;
+using System.Reflection;
+using Microsoft.AspNetCore.Components;
 using Bunit;
 using LocalizationResourceManager.Maui;
 using Microsoft.Maui.Storage;
@@ -33,5 +35,25 @@ public abstract class Application : BunitContext
     {
         base.Dispose(disposing);
         if (disposing) Directory.Delete(Dossier, true);
+    }
+
+    protected static readonly (Type Page, string[] Segments)[] Routes = typeof(Program).Assembly.GetTypes()
+        .SelectMany(t => t.GetCustomAttributes<RouteAttribute>().Select(r => (t, r.Template.Trim('/').Split('/'))))
+        .ToArray();
+
+    /// <summary>Renders the page that the router would give for a link, with its route values.</summary>
+    protected IRenderedComponent<IComponent> Ouvrir(string lien)
+    {
+        var segments = lien.Trim('/').Split('/');
+        var (page, gabarit) = Routes.FirstOrDefault(r => r.Segments.Length == segments.Length
+            && r.Segments.Zip(segments).All(s => s.First.StartsWith('{') ? !s.First.EndsWith(":int}") || int.TryParse(s.Second, out _) : s.First == s.Second));
+        if (page is null) throw new InvalidOperationException("aucune page à cette adresse");
+        return Render<IComponent>(b =>
+        {
+            b.OpenComponent(0, page);
+            foreach (var (modele, valeur) in gabarit.Zip(segments).Where(s => s.First.StartsWith('{')))
+                b.AddComponentParameter(1, modele.Trim('{', '}').Split(':')[0], modele.EndsWith(":int}") ? int.Parse(valeur) : Uri.UnescapeDataString(valeur));
+            b.CloseComponent();
+        });
     }
 }

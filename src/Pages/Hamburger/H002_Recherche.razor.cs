@@ -228,7 +228,7 @@ public class H002_Recherche : ComponentBase {
         // Indiquer que la page a rendu pour ne pas focus automatiquement sur la recherche précédente si elle existe
         firstRender = false;
 
-        var recherche = Rech.Contenu.Trim();
+        var recherche = Rech.Contenu?.Trim();
         
         // Vérifie le champ de recherche est vide
         if (string.IsNullOrEmpty(recherche))
