@@ -17,18 +17,22 @@ public class ArbreDecisionTests : Application
     }
 
     [Fact]
-    public void Chaque_lien_depuis_l_index_mene_a_une_page_qui_s_affiche()
+    public void Chaque_lien_depuis_l_index_et_les_listes_mene_a_une_page_qui_s_affiche_avec_ses_modales()
     {
         var vus = new HashSet<string>();
-        var aVoir = new Queue<(string Lien, string De)>([("C001_Index", "")]);
+        var aVoir = new Queue<(string Lien, string De)>([("C001_Index", ""), ("H001_Protocoles", ""), ("H005_Techniques", "")]);
         var erreurs = new List<string>();
         while (aVoir.TryDequeue(out var suivant))
         {
             if (!vus.Add(suivant.Lien)) continue;
             try
             {
-                foreach (var lien in Ouvrir(suivant.Lien).FindAll("a[href]").Select(a => a.GetAttribute("href")!))
+                var page = Ouvrir(suivant.Lien);
+                foreach (var lien in page.FindAll("a[href]").Select(a => a.GetAttribute("href")!))
                     if (!lien.StartsWith('#') && !lien.Contains(':')) aVoir.Enqueue((lien, suivant.Lien));
+                // Each dialog on the page opens from a link or a button of the page.
+                foreach (var modale in page.FindAll(".modal").Where(m => page.FindAll($"[data-bs-target='#{m.Id}']").Count == 0))
+                    erreurs.Add($"{suivant.Lien}: rien n’ouvre {modale.Id}");
             }
             catch (Exception e)
             {
