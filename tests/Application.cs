@@ -12,18 +12,18 @@ namespace Secourisme.Tests;
 
 /// <summary>
 /// Renders the app's components through the services that the start registers, in a data folder
-/// of its own (preferences and database), in the language that the test names.
+/// of its own (preferences and database), in French until the test names another language.
 /// </summary>
 public abstract class Application : BunitContext
 {
     protected readonly string Dossier = Directory.CreateTempSubdirectory("secourisme-").FullName;
 
-    protected Application(string langue = "fr-CA")
+    protected Application()
     {
         Preferences.FilePath = Path.Combine(Dossier, "preferences.json");
         Program.AjouterServices(Services);
         JSInterop.Mode = JSRuntimeMode.Loose;
-        Langue = langue;
+        Langue = "fr-CA";
     }
 
     protected string Langue

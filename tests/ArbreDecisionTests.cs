@@ -1,6 +1,4 @@
-using System.Reflection;
 using Bunit;
-using Microsoft.AspNetCore.Components;
 using Secourisme.Components.Pages.Commun;
 
 namespace Secourisme.Tests;
@@ -42,7 +40,7 @@ public class ArbreDecisionTests : Application
         Assert.Empty(erreurs);
         // Every page of the tree is reached: medical, trauma, their techniques and the common pages.
         var arbre = Routes.Select(r => r.Page.Name).Where(n => System.Text.RegularExpressions.Regex.IsMatch(n, "^(M|TR|TRC|MT|TRT)[0-9]|^C00[1-6]"));
-        Assert.Empty(arbre.Where(n => !vus.Any(v => v.StartsWith(n.Split('_')[0].Replace("TRC", "TR") + "_"))));
+        Assert.DoesNotContain(arbre, n => !vus.Any(v => v.StartsWith(n.Split('_')[0].Replace("TRC", "TR") + "_")));
     }
 
     [Theory]

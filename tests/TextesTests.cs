@@ -1,5 +1,3 @@
-using System.Reflection;
-using System.Text.RegularExpressions;
 using Bunit;
 using Microsoft.AspNetCore.Components;
 using Secourisme.Components.Composants;
@@ -37,31 +35,23 @@ public class TextesTests : Application
         }
     }
 
-    private static IEnumerable<(string, RenderFragment)> Pages(string zone)
+    private IEnumerable<(string, Func<IRenderedComponent<IComponent>>)> Pages(string zone)
     {
         if (zone == "Composants")
             return Enum.GetValues<Modale.TypeModale>().Where(t => t != Modale.TypeModale.Base)
-                .Select(t => (t.ToString(), (RenderFragment)(b => { b.OpenComponent<Modale>(0); b.AddComponentParameter(1, "Type", t); b.CloseComponent(); })));
-        var types = typeof(Program).Assembly.GetTypes()
-            .Where(t => $"{t.Namespace}.".StartsWith($"Secourisme.Components.{zone}.") && t.GetCustomAttributes<RouteAttribute>().Any() && !PagesDeReference.Contains(t.Name))
-            .Append(zone == "Layout" ? typeof(NavMenu) : null).OfType<Type>();
-        return types.Select(t => (t.Name, Page(t)));
+                .Select(t => (t.ToString(), (Func<IRenderedComponent<IComponent>>)(() => Render<IComponent>(b => { b.OpenComponent<Modale>(0); b.AddComponentParameter(1, "Type", t); b.CloseComponent(); }))));
+        if (zone == "Layout")
+            return new[] { ("NavMenu", (Func<IRenderedComponent<IComponent>>)(() => Render<IComponent>(b => { b.OpenComponent<NavMenu>(0); b.CloseComponent(); }))) };
+        // Each routable page, opened by its shortest route with a value for each parameter.
+        return Routes.Where(r => $"{r.Page.Namespace}.".StartsWith($"Secourisme.Components.{zone}.") && !PagesDeReference.Contains(r.Page.Name))
+            .GroupBy(r => r.Page, r => string.Join('/', r.Segments.Select(s => !s.StartsWith('{') ? s : s.EndsWith(":int}") ? "1" : "C001_Index")))
+            .Select(g => (g.Key.Name, (Func<IRenderedComponent<IComponent>>)(() => Ouvrir(g.OrderBy(l => l.Length).First()))));
     }
 
-    /// <summary>The page with a value for each parameter of its shortest route.</summary>
-    protected static RenderFragment Page(Type page) => b =>
-    {
-        b.OpenComponent(0, page);
-        var gabarit = page.GetCustomAttributes<RouteAttribute>().Select(r => r.Template).OrderBy(r => r.Length).FirstOrDefault() ?? "";
-        foreach (Match parametre in Regex.Matches(gabarit, @"\{(\w+)(:int)?\}"))
-            b.AddComponentParameter(1, parametre.Groups[1].Value, parametre.Groups[2].Success ? 1 : "C001_Index");
-        b.CloseComponent();
-    };
-
     /// <summary>The titles, then the label of each link and button.</summary>
-    private List<string> Textes(RenderFragment page)
+    private static List<string> Textes(Func<IRenderedComponent<IComponent>> page)
     {
-        var rendu = Render(page);
+        var rendu = page();
         return rendu.FindAll("h1, h2").Select(h => h.TextContent.Trim())
             .Concat(rendu.FindAll("a, button").Select(e => e.TextContent.Trim() is { Length: > 0 } t ? t
                 : e.GetAttribute("aria-label") ?? e.QuerySelector("img")?.GetAttribute("alt")))
