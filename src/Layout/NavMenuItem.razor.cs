@@ -12,8 +12,8 @@ using Secourisme.Resources.Languages;
 namespace Secourisme.Components.Layout;
 
 /// <summary>
-/// One menu entry that wraps NavLink. Nom is the visible text. Href is not passed to the NavLink,
-/// so the link is rendered without a target.
+/// One menu entry that wraps NavLink. Nom is the visible text. Href is passed to the NavLink
+/// as the link target.
 /// </summary>
 public class NavMenuItem : ComponentBase
 {
@@ -36,6 +36,7 @@ public class NavMenuItem : ComponentBase
         // The child content is a fragment that writes Nom as plain text, with its own sequence
         // numbering inside.
         builder.AddComponentParameter(4, "ChildContent", (RenderFragment)(contenu => contenu.AddContent(5, Nom)));
+        builder.AddComponentParameter(6, "href", Href);
         builder.CloseComponent();
         builder.CloseElement();
     }
