@@ -273,12 +273,12 @@ public class H002_Recherche : ComponentBase {
             foreach (var temp in allResources)
             {
                 // Every remaining keyword must occur somewhere in the translated text, compared
-                // ignoring case under the current culture. If the blacklist and the length filter
+                // ignoring case and accents under the current culture. If the blacklist and the length filter
                 // removed every word, All over the empty list is true and every resource string
                 // matches.
-                if (temp is not null && morceauxRechercheArrayList.All(morceau => temp.Value.IndexOf(morceau, StringComparison.CurrentCultureIgnoreCase) >= 0))
+                if (temp is not null && morceauxRechercheArrayList.All(morceau => CultureInfo.CurrentCulture.CompareInfo.IndexOf(temp.Value, morceau, CompareOptions.IgnoreCase | CompareOptions.IgnoreNonSpace) >= 0))
                 {
-                    if (!resultats.Contains(temp.Name.Split("_")[0]))
+                    if (!resultats.Contains(temp.Name.Split("-")[0]))
                     {
                         // The page id is the resource name up to its first '-'. For example,
                         // "P01-titre" gives "P01", which is the same id that OnInitialized turns
