@@ -54,6 +54,12 @@ public class H009_Resultat : ComponentBase
         H009_retour = new LocalizedString(() => _resourceManager["H009_Resultat-retour"] ?? "");
     }
 
+    protected override void OnParametersSet()
+    {
+        // The component is reused when only the route parameters change, so parse them again.
+        OnInitialized();
+    }
+
     protected override void OnInitialized()
     {
         if (results == null)
