@@ -54,7 +54,7 @@ public class PagesDuMenuTests : Application
     [Theory]
     [InlineData("ComposantsAIntegrerDansResx")]
     [InlineData("ConventionsARespecter")]
-    [InlineData("norroza")]
+    [InlineData("DemoComposantes")]
     [InlineData("testprotocoles")]
     public void Les_pages_de_reference_s_affichent(string lien)
     {

@@ -12,7 +12,7 @@ namespace Secourisme.Tests;
 public class TextesTests : Application
 {
     // Reference pages whose texts are written in the code, in one language.
-    private static readonly string[] PagesDeReference = { "ComposantsAIntegrerDansResx", "ConventionsARespecter", "Norroza", "TestProtocoles", "Demarrage" };
+    private static readonly string[] PagesDeReference = { "ComposantsAIntegrerDansResx", "ConventionsARespecter", "DemoComposantes", "TestProtocoles", "Demarrage" };
 
     public static TheoryData<string> Zones => new() { "Composants", "Layout", "Pages.Commun", "Pages.Hamburger", "Pages.Medical", "Pages.Traumatique", "Pages.Protocole", "Pages.Technique" };
 

@@ -10,11 +10,11 @@ using Secourisme.Resources.Languages;
 namespace Secourisme.Components.Pages;
 
 /// <summary>
-/// Routable component reached at "/norroza". The render tree is written by hand with
+/// Routable component reached at "/DemoComposantes". The render tree is written by hand with
 /// RenderTreeBuilder instead of Razor markup, so every sequence number below is maintained by hand.
 /// </summary>
-[Route("/norroza")]
-public class Norroza : ComponentBase
+[Route("/DemoComposantes")]
+public class DemoComposantes : ComponentBase
 {
     [Inject]
     private IStringLocalizer<Textes> Localizer { get; set; }
