@@ -43,9 +43,9 @@ namespace Secourisme.Components.Composants
                 // Every accordion needs a distinct Id; the snippets below are plain markup, not
                 // components, so they render the same in any culture.
                 __builder2.OpenComponent<Accordeon>(6);
-                __builder2.AddComponentParameter(7, "Type", (object)Accordeon.TypeAccordeon.Base);
-                __builder2.AddComponentParameter(8, "Titre", (object)"Boutons d’appel");
-                __builder2.AddComponentParameter(9, "Id", (object)"accordeonBoutons");
+                __builder2.AddComponentParameter(7, "Type", Accordeon.TypeAccordeon.Base);
+                __builder2.AddComponentParameter(8, "Titre", "Boutons d’appel");
+                __builder2.AddComponentParameter(9, "Id", "accordeonBoutons");
                 __builder2.AddAttribute(10, "ChildContent", (RenderFragment)((__builder3) => {
                     // Each button is listed once per language because the resource strings are
                     // pasted per culture; href and class must match those produced by
@@ -65,9 +65,9 @@ namespace Secourisme.Components.Composants
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent(19, "\r\n\r\n    ");
                 __builder2.OpenComponent<Accordeon>(20);
-                __builder2.AddComponentParameter(21, "Type", (object)Accordeon.TypeAccordeon.Base);
-                __builder2.AddComponentParameter(22, "Titre", (object)"Titres");
-                __builder2.AddComponentParameter(23, "Id", (object)"accordeonTitres");
+                __builder2.AddComponentParameter(21, "Type", Accordeon.TypeAccordeon.Base);
+                __builder2.AddComponentParameter(22, "Titre", "Titres");
+                __builder2.AddComponentParameter(23, "Id", "accordeonTitres");
                 __builder2.AddAttribute(24, "ChildContent", (RenderFragment)((__builder3) => {
                     // Shows the heading-size class to use for headings inside resource text.
                     __builder3.AddMarkupContent(25, "<h2 class=\"app-fs-4\">h2 avec class=\"app-fs-4\"</h2>");
@@ -76,9 +76,9 @@ namespace Secourisme.Components.Composants
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent(26, "\r\n\r\n    ");
                 __builder2.OpenComponent<Accordeon>(27);
-                __builder2.AddComponentParameter(28, "Type", (object)Accordeon.TypeAccordeon.Base);
-                __builder2.AddComponentParameter(29, "Titre", (object)"Modale ABC");
-                __builder2.AddComponentParameter(30, "Id", (object)"accordeonModaleABC");
+                __builder2.AddComponentParameter(28, "Type", Accordeon.TypeAccordeon.Base);
+                __builder2.AddComponentParameter(29, "Titre", "Modale ABC");
+                __builder2.AddComponentParameter(30, "Id", "accordeonModaleABC");
                 __builder2.AddAttribute(31, "ChildContent", (RenderFragment)((__builder3) => {
                     // Demonstrates how a resource string opens a dialog: the button's
                     // data-bs-target must match the id of a modal present on the page, here
@@ -92,9 +92,9 @@ namespace Secourisme.Components.Composants
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent(34, "\r\n\r\n    ");
                 __builder2.OpenComponent<Accordeon>(35);
-                __builder2.AddComponentParameter(36, "Type", (object)Accordeon.TypeAccordeon.Base);
-                __builder2.AddComponentParameter(37, "Titre", (object)"Modale SAMPLE");
-                __builder2.AddComponentParameter(38, "Id", (object)"accordeonModaleSAMPLE");
+                __builder2.AddComponentParameter(36, "Type", Accordeon.TypeAccordeon.Base);
+                __builder2.AddComponentParameter(37, "Titre", "Modale SAMPLE");
+                __builder2.AddComponentParameter(38, "Id", "accordeonModaleSAMPLE");
                 __builder2.AddAttribute(39, "ChildContent", (RenderFragment)((__builder3) => {
                     __builder3.AddMarkupContent(40, "<p class=\"app-fs-2\">Pour appeler une modale \"SAMPLE\" dans le RESX:</p>\r\n            ");
                     // The target id must be "#modaleSAMPLE" exactly; a mismatch leaves the button
@@ -105,9 +105,9 @@ namespace Secourisme.Components.Composants
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent(42, "\r\n\r\n    ");
                 __builder2.OpenComponent<Accordeon>(43);
-                __builder2.AddComponentParameter(44, "Type", (object)Accordeon.TypeAccordeon.Base);
-                __builder2.AddComponentParameter(45, "Titre", (object)"Modale État de choc");
-                __builder2.AddComponentParameter(46, "Id", (object)"accordeonModaleEtatChoc");
+                __builder2.AddComponentParameter(44, "Type", Accordeon.TypeAccordeon.Base);
+                __builder2.AddComponentParameter(45, "Titre", "Modale État de choc");
+                __builder2.AddComponentParameter(46, "Id", "accordeonModaleEtatChoc");
                 __builder2.AddAttribute(47, "ChildContent", (RenderFragment)((__builder3) => {
                     __builder3.AddMarkupContent(48, "<p class=\"app-fs-2\">Pour appeler une modale \"État de choc\" dans le RESX:</p>\r\n            ");
                     // The target id must be "#modaleEtatChoc"; the visible label can be reworded
@@ -118,9 +118,9 @@ namespace Secourisme.Components.Composants
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent(50, "\r\n    ");
                 __builder2.OpenComponent<Accordeon>(51);
-                __builder2.AddComponentParameter(52, "Type", (object)Accordeon.TypeAccordeon.Base);
-                __builder2.AddComponentParameter(53, "Titre", (object)"LCAB");
-                __builder2.AddComponentParameter(54, "Id", (object)"accordeonLCAB");
+                __builder2.AddComponentParameter(52, "Type", Accordeon.TypeAccordeon.Base);
+                __builder2.AddComponentParameter(53, "Titre", "LCAB");
+                __builder2.AddComponentParameter(54, "Id", "accordeonLCAB");
                 __builder2.AddAttribute(55, "ChildContent", (RenderFragment)((__builder3) => {
                     __builder3.AddMarkupContent(56, "<p class=\"app-fs-2\">p avec class=\"app-fs-2\"</p>");
                 }

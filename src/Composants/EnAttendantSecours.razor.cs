@@ -54,16 +54,16 @@ namespace Secourisme.Components.Composants
             __builder.CloseElement();
             __builder.AddMarkupContent(8, "\r\n        ");
             __builder.OpenComponent<Secourisme.Components.Composants.Precision>(9);
-            __builder.AddComponentParameter(10, "Type", (object)Precision.TypePrecision.Oeil);
+            __builder.AddComponentParameter(10, "Type", Precision.TypePrecision.Oeil);
             __builder.CloseComponent();
             __builder.AddMarkupContent(11, "\r\n        ");
             __builder.OpenComponent<Precision>(12);
-            __builder.AddComponentParameter(13, "Type", (object)Precision.TypePrecision.ServicesPrehospitaliers);
+            __builder.AddComponentParameter(13, "Type", Precision.TypePrecision.ServicesPrehospitaliers);
             __builder.CloseComponent();
             // Renders the modal with id matching "#modaleABC", so buttons in the localized text
             // that target it can open it.
             __builder.OpenComponent<Modale>(14);
-            __builder.AddComponentParameter(15, "Type", (object)Modale.TypeModale.ABC);
+            __builder.AddComponentParameter(15, "Type", Modale.TypeModale.ABC);
             __builder.CloseComponent();
         }
     }

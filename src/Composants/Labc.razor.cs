@@ -118,10 +118,10 @@ namespace Secourisme.Components.Composants
             builder.AddAttribute(sequence++, "class", "align-text-bottom pe-2");
             // The cast to MarkupString changes only the static type; AddAttribute still receives a
             // plain text value.
-            builder.AddAttribute(sequence++, "aria-label", (object)(MarkupString)aria.Localized);
+            builder.AddAttribute(sequence++, "aria-label", (MarkupString)aria.Localized);
             builder.OpenElement(sequence++, "img");
             builder.AddAttribute(sequence++, "src", image);
-            builder.AddAttribute(sequence++, "alt", (object)(MarkupString)alt.Localized);
+            builder.AddAttribute(sequence++, "alt", (MarkupString)alt.Localized);
             builder.AddAttribute(sequence++, "class", "labc");
             builder.CloseElement();
             builder.CloseElement();

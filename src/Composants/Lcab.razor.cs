@@ -120,13 +120,13 @@ namespace Secourisme.Components.Composants
       builder.OpenElement(sequence++, "tr");
       builder.OpenElement(sequence++, "td");
       builder.AddAttribute(sequence++, "class", "align-text-bottom pe-2");
-      builder.AddAttribute(sequence++, "aria-label", (object)(MarkupString)aria.Localized);
+      builder.AddAttribute(sequence++, "aria-label", (MarkupString)aria.Localized);
       builder.OpenElement(sequence++, "img");
       builder.AddAttribute(sequence++, "src", image);
-      builder.AddAttribute(sequence++, "alt", (object)(MarkupString)alt.Localized);
+      builder.AddAttribute(sequence++, "alt", (MarkupString)alt.Localized);
       if (ariaOnImage)
       {
-        builder.AddAttribute(sequence++, "aria-label", (object)(MarkupString)aria.Localized);
+        builder.AddAttribute(sequence++, "aria-label", (MarkupString)aria.Localized);
       }
       builder.AddAttribute(sequence++, "class", "labc");
       builder.CloseElement();

@@ -283,7 +283,7 @@ public class H002_Recherche : ComponentBase {
                         // The page id is the resource name up to its first '-'. For example,
                         // "P01-titre" gives "P01", which is the same id that OnInitialized turns
                         // back into the "{id}-titre" key.
-                        string result = ((string)temp.Name.Split("-")[0]);
+                        string result = temp.Name.Split("-")[0];
                         // Ids are joined with '@' and the string keeps a trailing separator, so
                         // "P01@T03@" is passed in the route.
                         resultats += result + "@";

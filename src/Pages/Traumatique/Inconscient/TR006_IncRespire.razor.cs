@@ -23,7 +23,7 @@ namespace Secourisme.Components.Pages.Traumatique.Inconscient
             __builder.OpenComponent<Components.Layout.TitrePage>(0);
             // nomPage is a fixed label that is not localized. It is passed to TitrePage unchanged
             // in every language.
-            __builder.AddComponentParameter(1, "nomPage", (object)("TR006_IncResp // b108"));
+            __builder.AddComponentParameter(1, "nomPage", "TR006_IncResp // b108");
             __builder.AddAttribute(2, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder2) => {
                 // The cast to MarkupString makes the resource text render as raw HTML. Tags inside
                 // the translation are interpreted rather than shown as text.
@@ -37,17 +37,17 @@ namespace Secourisme.Components.Pages.Traumatique.Inconscient
                 __builder2.OpenComponent<Components.Composants.Precision>(7);
                 // The Crochet style of Precision only needs Texte here. The Mot style further down
                 // also needs Mot.
-                __builder2.AddComponentParameter(8, "Type", (object)(global::Secourisme.Components.Composants.Precision.TypePrecision.Crochet));
-                __builder2.AddComponentParameter(9, "Texte", (object)(TR006_precision.Localized));
+                __builder2.AddComponentParameter(8, "Type", global::Secourisme.Components.Composants.Precision.TypePrecision.Crochet);
+                __builder2.AddComponentParameter(9, "Texte", TR006_precision.Localized);
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent(10, "\r\n    ");
                 __builder2.OpenComponent<Components.Composants.Accordeon>(11);
-                __builder2.AddComponentParameter(12, "Type", (object)(global::Secourisme.Components.Composants.Accordeon.TypeAccordeon.BaseNumero));
-                __builder2.AddComponentParameter(13, "Id", (object)("accordeon1"));
+                __builder2.AddComponentParameter(12, "Type", global::Secourisme.Components.Composants.Accordeon.TypeAccordeon.BaseNumero);
+                __builder2.AddComponentParameter(13, "Id", "accordeon1");
                 // An empty Numerotation is passed explicitly, so this BaseNumero accordion shows
                 // no number prefix.
-                __builder2.AddComponentParameter(14, "Numerotation", (object)(""));
-                __builder2.AddComponentParameter(15, "Titre", (object)(TR006_accordTitre.Localized));
+                __builder2.AddComponentParameter(14, "Numerotation", "");
+                __builder2.AddComponentParameter(15, "Titre", TR006_accordTitre.Localized);
                 __builder2.AddAttribute(16, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder3) => {
                     // The signs and symptoms come from a single resource holding HTML markup, so
                     // translators keep the list formatting inside the string.
@@ -79,15 +79,15 @@ namespace Secourisme.Components.Pages.Traumatique.Inconscient
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent(28, "\r\n\r\n    ");
                 __builder2.OpenComponent<Components.Composants.Precision>(29);
-                __builder2.AddComponentParameter(30, "Type", (object)(global::Secourisme.Components.Composants.Precision.TypePrecision.Mot));
+                __builder2.AddComponentParameter(30, "Type", global::Secourisme.Components.Composants.Precision.TypePrecision.Mot);
                 // Shares the "Commun-note" and "Commun-IncRespire-precision-texte" keys with other
                 // pages. Editing those translations changes every page that uses them.
-                __builder2.AddComponentParameter(31, "Mot", (object)(TR006_precisionMot.Localized));
-                __builder2.AddComponentParameter(32, "Texte", (object)(TR006_precisionTexte.Localized));
+                __builder2.AddComponentParameter(31, "Mot", TR006_precisionMot.Localized);
+                __builder2.AddComponentParameter(32, "Texte", TR006_precisionTexte.Localized);
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent(33, "\r\n\r\n    ");
                 __builder2.OpenComponent<Components.Composants.BoiteJaune>(34);
-                __builder2.AddComponentParameter(35, "Type", (object)(global::Secourisme.Components.Composants.BoiteJaune.TypeBoiteJaune.SansTitre));
+                __builder2.AddComponentParameter(35, "Type", global::Secourisme.Components.Composants.BoiteJaune.TypeBoiteJaune.SansTitre);
                 __builder2.AddAttribute(36, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder3) => {
                     __builder3.AddContent(37, (Microsoft.AspNetCore.Components.MarkupString)TR006_boiteJauneContenu.Localized);
                 }
@@ -95,22 +95,22 @@ namespace Secourisme.Components.Pages.Traumatique.Inconscient
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent(38, "\r\n\r\n   \r\n\r\n    ");
                 __builder2.OpenComponent<Components.Composants.NavReponseBloc>(39);
-                __builder2.AddComponentParameter(40, "Type", (object)(global::Secourisme.Components.Composants.NavReponseBloc.TypeNavReponseBloc.Base));
-                __builder2.AddComponentParameter(41, "QuestionLigne1", (object)(TR006_question1.Localized));
+                __builder2.AddComponentParameter(40, "Type", global::Secourisme.Components.Composants.NavReponseBloc.TypeNavReponseBloc.Base);
+                __builder2.AddComponentParameter(41, "QuestionLigne1", TR006_question1.Localized);
                 // AvecPrecisionContinuer is true, and the only answer offered is a "continue" link
                 // rather than a yes/no choice.
-                __builder2.AddComponentParameter(42, "AvecPrecisionContinuer", (object)(true));
+                __builder2.AddComponentParameter(42, "AvecPrecisionContinuer", true);
                 __builder2.AddAttribute(43, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder3) => {
                     __builder3.OpenComponent<Components.Composants.NavReponse>(44);
-                    __builder3.AddComponentParameter(45, "Type", (object)(global::Secourisme.Components.Composants.NavReponse.TypeNavReponse.Base));
-                    __builder3.AddComponentParameter(46, "Texte", (object)(TR006_question1Continuer.Localized));
+                    __builder3.AddComponentParameter(45, "Type", global::Secourisme.Components.Composants.NavReponse.TypeNavReponse.Base);
+                    __builder3.AddComponentParameter(46, "Texte", TR006_question1Continuer.Localized);
                     // Href is a route name without a leading slash, so it is resolved relative to
                     // the app's base URI by NavReponse.
-                    __builder3.AddComponentParameter(47, "Href", (object)("TR017_IncRespAppSec"));
+                    __builder3.AddComponentParameter(47, "Href", "TR017_IncRespAppSec");
                     // Empty IdModale and LblModale mean this answer is a plain link and opens no
                     // modal.
-                    __builder3.AddComponentParameter(48, "IdModale", (object)(""));
-                    __builder3.AddComponentParameter(49, "LblModale", (object)(""));
+                    __builder3.AddComponentParameter(48, "IdModale", "");
+                    __builder3.AddComponentParameter(49, "LblModale", "");
                     __builder3.CloseComponent();
                 }
                 ));
@@ -119,7 +119,7 @@ namespace Secourisme.Components.Pages.Traumatique.Inconscient
                 __builder2.OpenComponent<Components.Composants.Modale>(51);
                 // The ABC modal is placed on the page independently of the answer above, whose
                 // IdModale is empty.
-                __builder2.AddComponentParameter(52, "Type", (object)(global::Secourisme.Components.Composants.Modale.TypeModale.ABC));
+                __builder2.AddComponentParameter(52, "Type", global::Secourisme.Components.Composants.Modale.TypeModale.ABC);
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent(53, "\r\n\r\n    ");
                 __builder2.OpenComponent<Components.Composants.EnAttendantSecours>(54);

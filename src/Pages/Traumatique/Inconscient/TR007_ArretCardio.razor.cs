@@ -20,7 +20,7 @@ namespace Secourisme.Components.Pages.Traumatique.Inconscient
             // As on the other page, sequence numbers here must stay unique and increasing within
             // this method for Blazor's diffing. Renumber after any insertion.
             __builder.OpenComponent<Components.Layout.TitrePage>(0);
-            __builder.AddComponentParameter(1, "nomPage", (object)("TR007_ArretCardio // b65.1 (trauma)"));
+            __builder.AddComponentParameter(1, "nomPage", "TR007_ArretCardio // b65.1 (trauma)");
             __builder.AddAttribute(2, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder2) => {
                 __builder2.AddContent(3, (Microsoft.AspNetCore.Components.MarkupString)TR007_titre.Localized);
             }
@@ -30,8 +30,8 @@ namespace Secourisme.Components.Pages.Traumatique.Inconscient
             __builder.OpenComponent<Components.Layout.ZoneContenu>(5);
             __builder.AddAttribute(6, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder2) => {
                 __builder2.OpenComponent<Components.Composants.Precision>(7);
-                __builder2.AddComponentParameter(8, "Type", (object)(global::Secourisme.Components.Composants.Precision.TypePrecision.Crochet));
-                __builder2.AddComponentParameter(9, "Texte", (object)(TR007_precision.Localized));
+                __builder2.AddComponentParameter(8, "Type", global::Secourisme.Components.Composants.Precision.TypePrecision.Crochet);
+                __builder2.AddComponentParameter(9, "Texte", TR007_precision.Localized);
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent(10, "\r\n    ");
                 __builder2.OpenElement(11, "h2");
@@ -44,11 +44,11 @@ namespace Secourisme.Components.Pages.Traumatique.Inconscient
                 __builder2.OpenComponent<Components.Composants.Accordeon>(15);
                 // Base type with no Numerotation parameter, unlike the BaseNumero accordion on
                 // TR006_IncResp.
-                __builder2.AddComponentParameter(16, "Type", (object)(global::Secourisme.Components.Composants.Accordeon.TypeAccordeon.Base));
+                __builder2.AddComponentParameter(16, "Type", global::Secourisme.Components.Composants.Accordeon.TypeAccordeon.Base);
                 // The Id must be unique within the page if another accordion is added, since it
                 // identifies this accordion's element.
-                __builder2.AddComponentParameter(17, "Id", (object)("accordeonSignesEtSymptomes"));
-                __builder2.AddComponentParameter(18, "Titre", (object)(TR007_accordeonTitre.Localized));
+                __builder2.AddComponentParameter(17, "Id", "accordeonSignesEtSymptomes");
+                __builder2.AddComponentParameter(18, "Titre", TR007_accordeonTitre.Localized);
                 __builder2.AddAttribute(19, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder3) => {
                     __builder3.AddContent(20, (Microsoft.AspNetCore.Components.MarkupString)TR007_accordeonContenu.Localized);
                 }
@@ -56,25 +56,25 @@ namespace Secourisme.Components.Pages.Traumatique.Inconscient
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent(21, "\r\n\r\n    ");
                 __builder2.OpenComponent<Components.Composants.NavReponseBloc>(22);
-                __builder2.AddComponentParameter(23, "Type", (object)(global::Secourisme.Components.Composants.NavReponseBloc.TypeNavReponseBloc.Base));
-                __builder2.AddComponentParameter(24, "AvecPrecisionContinuer", (object)(true));
+                __builder2.AddComponentParameter(23, "Type", global::Secourisme.Components.Composants.NavReponseBloc.TypeNavReponseBloc.Base);
+                __builder2.AddComponentParameter(24, "AvecPrecisionContinuer", true);
                 // One question with two answers: the first leads to TR018_ReanimIncons, the second
                 // to TR019_ObstrIncons. The order of the NavReponse children is the order shown to
                 // the user.
-                __builder2.AddComponentParameter(25, "QuestionLigne1", (object)(TR007_question.Localized));
+                __builder2.AddComponentParameter(25, "QuestionLigne1", TR007_question.Localized);
                 __builder2.AddAttribute(26, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder3) => {
                     __builder3.OpenComponent<Components.Composants.NavReponse>(27);
-                    __builder3.AddComponentParameter(28, "Type", (object)(global::Secourisme.Components.Composants.NavReponse.TypeNavReponse.Base));
-                    __builder3.AddComponentParameter(29, "Texte", (object)(TR007_reponse1.Localized));
-                    __builder3.AddComponentParameter(30, "Href", (object)("TR018_ReanimIncons"));
+                    __builder3.AddComponentParameter(28, "Type", global::Secourisme.Components.Composants.NavReponse.TypeNavReponse.Base);
+                    __builder3.AddComponentParameter(29, "Texte", TR007_reponse1.Localized);
+                    __builder3.AddComponentParameter(30, "Href", "TR018_ReanimIncons");
                     // No IdModale or LblModale are set here, so NavReponse receives its own
                     // defaults for them, not the empty strings passed on TR006_IncResp.
                     __builder3.CloseComponent();
                     __builder3.AddMarkupContent(31, "\r\n            ");
                     __builder3.OpenComponent<Components.Composants.NavReponse>(32);
-                    __builder3.AddComponentParameter(33, "Type", (object)(global::Secourisme.Components.Composants.NavReponse.TypeNavReponse.Base));
-                    __builder3.AddComponentParameter(34, "Texte", (object)(TR007_reponse2.Localized));
-                    __builder3.AddComponentParameter(35, "Href", (object)("TR019_ObstrIncons"));
+                    __builder3.AddComponentParameter(33, "Type", global::Secourisme.Components.Composants.NavReponse.TypeNavReponse.Base);
+                    __builder3.AddComponentParameter(34, "Texte", TR007_reponse2.Localized);
+                    __builder3.AddComponentParameter(35, "Href", "TR019_ObstrIncons");
                     __builder3.CloseComponent();
                 }
                 ));
@@ -83,8 +83,8 @@ namespace Secourisme.Components.Pages.Traumatique.Inconscient
                 __builder2.OpenComponent<Components.Composants.BoiteJaune>(37);
                 // The SurTitre type uses the extra SurTitre parameter as the box heading. The
                 // SansTitre type on TR006_IncResp takes none.
-                __builder2.AddComponentParameter(38, "Type", (object)(global::Secourisme.Components.Composants.BoiteJaune.TypeBoiteJaune.SurTitre));
-                __builder2.AddComponentParameter(39, "SurTitre", (object)(TR007_boiteJauneSurTitre.Localized));
+                __builder2.AddComponentParameter(38, "Type", global::Secourisme.Components.Composants.BoiteJaune.TypeBoiteJaune.SurTitre);
+                __builder2.AddComponentParameter(39, "SurTitre", TR007_boiteJauneSurTitre.Localized);
                 __builder2.AddAttribute(40, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder3) => {
                     __builder3.AddContent(41, (Microsoft.AspNetCore.Components.MarkupString)TR007_boiteJauneContenu.Localized);
                 }

@@ -52,7 +52,7 @@ namespace Secourisme.Components.Pages.Medical.Conscient.Obstruction
                 __builder2.OpenComponent<global::Secourisme.Components.Layout.ZoneFondBlanc>(15);
                 __builder2.AddAttribute(16, "ChildContent", (global::Microsoft.AspNetCore.Components.RenderFragment)((__builder3) => {
                     __builder3.OpenElement(17, "ol");
-                    __builder3.AddAttribute(18, "start", (object)num);
+                    __builder3.AddAttribute(18, "start", num);
                     __builder3.AddContent(19, (Microsoft.AspNetCore.Components.MarkupString)M011_zoneblanc1.Localized);
                     __builder3.AddMarkupContent(20, "\r\n           ");
                     __builder3.OpenComponent<global::Secourisme.Components.Composants.Lcab>(21);

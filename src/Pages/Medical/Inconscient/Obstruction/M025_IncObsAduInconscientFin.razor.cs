@@ -88,7 +88,7 @@ public class M025_IncObsAduInconscientFin : ComponentBase
 			content.AddComponentParameter(8, "Type", Precision.TypePrecision.Crochet);
 			// Passed as plain string, unlike the other texts, so Precision receives text rather
 			// than markup.
-			content.AddComponentParameter(9, "Texte", (string)M025_precision.Localized);
+			content.AddComponentParameter(9, "Texte", M025_precision.Localized);
 			content.CloseComponent();
 			content.AddMarkupContent(10, "\r\n    \r\n    ");
 

@@ -85,7 +85,7 @@ public class M026_IncObsEnfInconscientFin : ComponentBase
 		{
 			content.OpenComponent<Precision>(7);
 			content.AddComponentParameter(8, "Type", Precision.TypePrecision.Crochet);
-			content.AddComponentParameter(9, "Texte", (string)M026_precision.Localized);
+			content.AddComponentParameter(9, "Texte", M026_precision.Localized);
 			content.CloseComponent();
 			content.AddMarkupContent(10, "\r\n    \r\n    ");
 
