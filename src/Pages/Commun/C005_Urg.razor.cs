@@ -479,13 +479,13 @@ namespace Secourisme.Components.Pages.Commun
             if (!string.IsNullOrEmpty(contact.Numero))
             {
                 //! !! Attention !! Meilleur regex trouvé pour la validation actuelle, garder jusqu'à nouvel ordre. ( ͡° ͜ʖ ͡°) !
-                var regex1 = @"^1?[-\s\.]?[(]?[0-9]{3}[)]?[-\s\.]?[0-9]{3}[-\s\.]?[0-9]{4,6}";
+                var regexNumeroLong = @"^1?[-\s\.]?[(]?[0-9]{3}[)]?[-\s\.]?[0-9]{3}[-\s\.]?[0-9]{4,6}";
                 // Accepts exactly three digits, for example "911" or "811". Longer numbers go
-                // through regex1, such as "514 555-1234" or "1-800-463-5060".
-                var regex2 = @"^[0-9]{3}$";
+                // through regexNumeroLong, such as "514 555-1234" or "1-800-463-5060".
+                var regexNumeroCourt = @"^[0-9]{3}$";
 
                 //? Valide le 'contact' créé par l'utilisateur.
-                if (Regex.IsMatch(contact.Numero, regex1) || Regex.IsMatch(contact.Numero, regex2))
+                if (Regex.IsMatch(contact.Numero, regexNumeroLong) || Regex.IsMatch(contact.Numero, regexNumeroCourt))
                 {
                     //? Empêche la gestion du focus dans la modale.
                     _ = JSRuntime.InvokeVoidAsync("MakeContactsAssertive", "true");

@@ -250,7 +250,7 @@ public class H002_Recherche : ComponentBase {
             
             // Convertit les accents et tokenise la recherche de l'utilisateur
             string[] morceauxRecherche = Regex.Replace(recherche.Normalize(System.Text.NormalizationForm.FormD), @"[\u0300-\u036f]", string.Empty).Split(' ');
-            var morceauxRechercheArrayList = new List<string>();
+            var morceauxRechercheRetenus = new List<string>();
 
             // Enlève le mots qui font partis de la liste noire
             foreach (var morceau in morceauxRecherche)
@@ -259,7 +259,7 @@ public class H002_Recherche : ComponentBase {
                 // one-letter words such as "a", are dropped by the length test.
                 if (!LISTE_NOIRE.Contains(morceau.ToLower()) && morceau.Length > 1)
                 {
-                    morceauxRechercheArrayList.Add(morceau);
+                    morceauxRechercheRetenus.Add(morceau);
                 }
             }
         
@@ -276,7 +276,7 @@ public class H002_Recherche : ComponentBase {
                 // ignoring case and accents under the current culture. If the blacklist and the length filter
                 // removed every word, All over the empty list is true and every resource string
                 // matches.
-                if (temp is not null && morceauxRechercheArrayList.All(morceau => CultureInfo.CurrentCulture.CompareInfo.IndexOf(temp.Value, morceau, CompareOptions.IgnoreCase | CompareOptions.IgnoreNonSpace) >= 0))
+                if (temp is not null && morceauxRechercheRetenus.All(morceau => CultureInfo.CurrentCulture.CompareInfo.IndexOf(temp.Value, morceau, CompareOptions.IgnoreCase | CompareOptions.IgnoreNonSpace) >= 0))
                 {
                     if (!resultats.Contains(temp.Name.Split("-")[0]))
                     {
