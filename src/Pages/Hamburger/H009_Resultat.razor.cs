@@ -54,13 +54,8 @@ public class H009_Resultat : ComponentBase
         H009_retour = new LocalizedString(() => _resourceManager["H009_Resultat-retour"] ?? "");
     }
 
+    // The component is reused when only the route parameters change, so they are parsed on each set.
     protected override void OnParametersSet()
-    {
-        // The component is reused when only the route parameters change, so parse them again.
-        OnInitialized();
-    }
-
-    protected override void OnInitialized()
     {
         if (results == null)
         {
